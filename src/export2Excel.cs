@@ -47,6 +47,7 @@ namespace Extract
                             aSheet.Cells[rowNo + 2, colNo + 1] = listView.Items[rowNo].SubItems[colNo].Text.ToString();
                         }
                     }
+                    MessageBox.Show(string.Format("\t\t\tGood Job!!!\t\t\t\n\t\t {0} Records Exported Successfully..!!\t\t\n\t----------------------------------------------------------\t\n\tNorthwind Labs 2007", listView.Items.Count.ToString()), System.Windows.Forms.Application.ProductName+ "Finish Exporting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch (Exception ex)
                 {
@@ -55,9 +56,7 @@ namespace Extract
                 }
                 finally
                 {
-                    // Runs even after a failed fill, so the reported count is the item count, not
-                    // the rows actually written.
-                    MessageBox.Show(string.Format("\t\t\tGood Job!!!\t\t\t\n\t\t {0} Records Exported Successfully..!!\t\t\n\t----------------------------------------------------------\t\n\tNorthwind Labs 2007", listView.Items.Count.ToString()), System.Windows.Forms.Application.ProductName+ "Finish Exporting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // Runs even after a failed fill, so the partial sheet is still shown.
                     aExcelApp.ShowWindowsInTaskbar = false;
                     aExcelApp.Visible = true;
                 }

@@ -43,12 +43,10 @@ public class ExportTests
     }
 
     [Fact]
-    public void ShortItemShowsErrorThenFinishAndPartialSheet()
+    public void ShortItemShowsOnlyErrorAndPartialSheet()
     {
         string sheet = Export("Stock", new[] { "Fruit", "Price" }, new[] { "apple", "3" }, new[] { "pear" }, new[] { "fig", "5" });
         Assert.Equal("[Stock]\nFruit\tPrice\napple\t3\npear\n", sheet);
-        Assert.Equal(2, captions.Count);
-        Assert.Equal("", captions[0]);
-        Assert.EndsWith("Finish Exporting", captions[1]);
+        Assert.Equal("", Assert.Single(captions));
     }
 }
