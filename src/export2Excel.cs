@@ -44,10 +44,10 @@ namespace Extract
                         for (int colNo = 0; colNo < listView.Columns.Count; colNo++)
                         {
                             //Fill Values
-                            aSheet.Cells[rowNo + 2, colNo + 1] = listView.Items[rowNo].SubItems[colNo].Text.ToString();
+                            aSheet.Cells[rowNo + 2, colNo + 1] = listView.Items[rowNo].SubItems[colNo].Text;
                         }
                     }
-                    MessageBox.Show(string.Format("\t\t\tGood Job!!!\t\t\t\n\t\t {0} Records Exported Successfully..!!\t\t\n\t----------------------------------------------------------\t\n\tNorthwind Labs 2007", listView.Items.Count.ToString()), System.Windows.Forms.Application.ProductName+ "Finish Exporting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(string.Format("\t\t\tGood Job!!!\t\t\t\n\t\t {0} Records Exported Successfully..!!\t\t\n\t----------------------------------------------------------\t\n\tNorthwind Labs 2007", listView.Items.Count), System.Windows.Forms.Application.ProductName+ "Finish Exporting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch (Exception ex)
                 {
